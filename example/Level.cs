@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public static class Level
 {
     // The objects of the loaded level that the screen shows
-    public static GameObject ground, player, mainCamera, spawner, obstacle, goal, levelCompleteGUI, gameOverUI;
+    public static GameObject ground, player, mainCamera, spawner, obstacle, levelCompleteGUI, gameOverUI;
     public static Text scoreText;
 
     public static void Build(int buildIndex)
@@ -59,7 +59,7 @@ public static class Level
         collisions.gameControl = gameControl;
 
         // The goal pad at the far end of the ground
-        goal = Box("Goal", new Vector3(0, 0.5f, 295), new Vector3(15, 1, 2));
+        GameObject goal = Box("Goal", new Vector3(0, 0.5f, 295), new Vector3(15, 1, 2));
         EndLevel endLevel = goal.AddComponent<EndLevel>();
         endLevel.gameControl = gameControl;
         endLevel.playerMovement = movement;
