@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 /// <summary>
@@ -10,6 +11,13 @@ public static class Level
     // The objects of the loaded level that the screen shows
     public static GameObject ground, player, mainCamera, spawner, obstacle, levelCompleteGUI, gameOverUI;
     public static Text scoreText;
+
+    // Puts this level in the host's list of scenes and loads build index 0
+    public static void Load()
+    {
+        Engine.buildScene = Build;
+        SceneManager.LoadScene(0);
+    }
 
     public static void Build(int buildIndex)
     {

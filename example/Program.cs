@@ -13,8 +13,7 @@ public static class Program
     public static void Main()
     {
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-        Engine.buildScene = Level.Build;
-        SceneManager.LoadScene(0);
+        Level.Load();
         string line;
         while ((line = Console.ReadLine()) != null)
         {

@@ -11,8 +11,7 @@ public class JobTests
     // Loads the level as the example does and runs its first frame
     static void Load()
     {
-        Engine.buildScene = Level.Build;
-        SceneManager.LoadScene(0);
+        Level.Load();
         Play(0, 1);
     }
 
