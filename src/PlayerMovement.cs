@@ -53,8 +53,9 @@ public class PlayerMovement : MonoBehaviour
         // This value is a vector 3 value that is added to the position of the player.
         rb.MovePosition(rb.position + forward);
 
-        // Creating a pivot point a variable of type vector3, that pulls the position of the rigidbody and addes a right vector to it and storing it into a new variable
-        Vector3 pivotPosition = rb.position + Vector3.right * UserInput();
+        // Creating a pivot point a variable of type vector3, that pulls the position of the rigidbody and addes the forward and a right vector to it and storing it into a new variable
+        // (rb.position only moves in the physics step, and this last MovePosition overrides the one above)
+        Vector3 pivotPosition = rb.position + forward + Vector3.right * UserInput();
 
         // This code retrieves the x position element of pivotPosition and clamps it to values between the -6 and +6 on the x axis
         pivotPosition.x = Mathf.Clamp(pivotPosition.x, -6, 6);

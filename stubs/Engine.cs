@@ -25,7 +25,7 @@ namespace UnityEngine
         // The host's list of scenes: builds the scene with the given build index
         public static Action<int> buildScene;
 
-        // One frame: a pending scene load, Start, FixedUpdate, contacts, Update and the invokes that are due
+        // One frame: a pending scene load, Start, FixedUpdate, the bodies' moves, contacts, Update and the invokes that are due
         public static void Step()
         {
             if (SceneManager.pending is int buildIndex) Load(buildIndex);
@@ -35,6 +35,11 @@ namespace UnityEngine
                 Send(script, "Start");
             }
             foreach (MonoBehaviour script in Scripts()) Send(script, "FixedUpdate");
+            foreach (Rigidbody body in objects.Select(o => o.GetComponent<Rigidbody>()).Where(body => body?.target != null))
+            {
+                body.position = body.target.Value;
+                body.target = null;
+            }
             Contacts();
             foreach (MonoBehaviour script in Scripts()) Send(script, "Update");
             foreach (var invoke in invokes.Where(invoke => invoke.time <= Time.time).ToList())

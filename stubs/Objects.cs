@@ -94,10 +94,13 @@ namespace UnityEngine
     {
         public bool isKinematic;
 
+        // Where the last MovePosition puts the body in the coming physics step
+        internal Vector3? target;
+
         public Vector3 position { get => transform.position; set => transform.position = value; }
 
-        // The body goes there at once, so two moves in one step both take effect
-        public void MovePosition(Vector3 position) => this.position = position;
+        // The body goes there in the physics step after FixedUpdate; a later call in the same step wins
+        public void MovePosition(Vector3 position) => target = position;
     }
 
     /// <summary>
