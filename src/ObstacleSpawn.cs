@@ -49,7 +49,7 @@ public class ObstacleSpawn : MonoBehaviour
         if (spawnPointPos.z < groundPlane.transform.localScale.z - 100 && Time.time >= timeToSpawn)
         {
             // Runs the function to make the spawnpoint game object move forwards on the z plane
-            SpawnPoints();
+            MoveSpawnPoints();
 
             // Runs the function to spawm an obstacle in a random place
             SpawnObstacles();
@@ -61,7 +61,7 @@ public class ObstacleSpawn : MonoBehaviour
     }
 
     // Function definition for the spawn points to move
-    void SpawnPoints()
+    void MoveSpawnPoints()
     {
         // Create a temporary variable of type vector3 which stores the details of the points on the prefab
         Vector3 movePointsSpawn = new Vector3(0, 0, 40);
