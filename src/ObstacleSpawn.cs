@@ -76,13 +76,13 @@ public class ObstacleSpawn : MonoBehaviour
     {
 
         // Creates a temorary variable store a integer, and using the Mathmatics Random function to generate a number size proportionate to the spawpoints array size
-        int randomSpawnPointGenerator = Random.Range(0, pointsToSpawn.Length);
+        int randomSpawnPoint = Random.Range(0, pointsToSpawn.Length);
 
         // Iterates through the spawnpoints arrary and storages the position and rotation details without altering.
         for (int i = 0; i < pointsToSpawn.Length; i++)
         {
             // if statement to check if the point is not the same as the randomly generated ount from about function then to run a block of code
-            if (randomSpawnPointGenerator != i)
+            if (randomSpawnPoint != i)
             {
                 // Runs the 'Instantiate' unity function which creates a new instance of a object - this should be prefabricated with the required referenced components
                 // And this will be stated in the function below. The three arguments passed in the function is a prefab, postion and rotation. The position and rotation will be generated from the spawnpoints details as set by the
